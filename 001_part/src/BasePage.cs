@@ -10,7 +10,7 @@ public class BasePage : System.Web.UI.Page
             // Response.Redirect with no endResponse argument ends the response by throwing
             // ThreadAbortException, so the rest of the page lifecycle does not run for visitors
             // without a session.
-            Response.Redirect("~/Login.aspx");
+            Response.Redirect("~/login.aspx");
         }
 
         base.OnLoad(e);

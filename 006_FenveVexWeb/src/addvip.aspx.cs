@@ -35,7 +35,7 @@ namespace FenveVex.Web
         /// </summary>
         private void BindCard()
         {
-            Card cardBll = new Card();
+            FenveVex.BLL.Card cardBll = new FenveVex.BLL.Card();
 
             this.ddlCard.DataSource = cardBll.GetAllList();
             this.ddlCard.DataTextField = "CardName";

@@ -30,7 +30,7 @@ public class GetProLog : System.Web.UI.Page, System.Web.SessionState.IRequiresSe
     private void BindGVProHis()
     {
         string PID = null;
-        int address = 0;
+        string address = null;
         string term = "1=1 AND State=0";
         if (!string.IsNullOrEmpty(this.txtPID.Text))
         {
@@ -39,7 +39,7 @@ public class GetProLog : System.Web.UI.Page, System.Web.SessionState.IRequiresSe
         }
         if (!string.IsNullOrEmpty(this.txtAddUser.Text))
         {
-            address = int.Parse(this.txtAddUser.Text);
+            address = this.txtAddUser.Text.Trim().Replace("'", "''");
             term = term + " AND AddUser='" + address + "'";
         }
         if (this.CheckBox1.Checked)

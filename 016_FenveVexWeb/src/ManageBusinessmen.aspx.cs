@@ -38,13 +38,13 @@ namespace FenveVex.Web
             {
                 BName = txtBName.Text.Trim();
 
-                sqlWhere += "AND BName LIKE '%" + BName.Replace("'", "''") + "%'";
+                sqlWhere += " AND BName LIKE '%" + BName.Replace("'", "''") + "%'";
             }
             if (!string.IsNullOrEmpty(txtPID.Text))
             {
                 PID = int.Parse(txtPID.Text);
 
-                sqlWhere += "AND PID='" + PID + "'";
+                sqlWhere += " AND PID='" + PID + "'";
             }
            // 按商家编号排序
             if (CheckBox1.Checked)

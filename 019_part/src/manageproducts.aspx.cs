@@ -34,18 +34,18 @@ public partial class ManageProducts : System.Web.UI.Page
         if (!string.IsNullOrEmpty(this.txtProductName.Text))
         {
             strName = this.txtProductName.Text.Trim().Replace("'", "''");
-            strWhere = strWhere + "AND ProductName LIKE '%" + strName + "%'";
+            strWhere = strWhere + " AND ProductName LIKE '%" + strName + "%'";
         }
         if (!string.IsNullOrEmpty(this.txtCID.Text))
         {
             cid = int.Parse(this.txtCID.Text);
-            strWhere = strWhere + "AND CID='" + cid + "'";
+            strWhere = strWhere + " AND CID='" + cid + "'";
         }
 
 
         if (this.CheckBox1.Checked)
         {
-            strWhere+="ORDER BY PID DESC";
+            strWhere+=" ORDER BY PID DESC";
         }
 
         FenveVex.BLL.Products currBll = new FenveVex.BLL.Products();

@@ -23,6 +23,7 @@ namespace FenveVex.Web
 
             if (b_AdminUser.ValidateLogin(strUser, strPwd))
             {
+                Session["JMAdmin"] = strUser;
                 Response.Redirect("ManageProducts.aspx");
             }
 
