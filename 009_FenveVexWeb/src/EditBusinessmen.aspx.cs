@@ -74,7 +74,9 @@ namespace FenveVex.Web{
             if (!string.IsNullOrEmpty(txtBRemark.Text))
                 this.m_Businessmen.BRemark = this.txtBRemark.Text.Trim();
 
-            // BContact is never copied from the form, so edits to txtBContact are not saved.
+            if (!string.IsNullOrEmpty(txtBContact.Text))
+                this.m_Businessmen.BContact = this.txtBContact.Text.Trim();
+
             bll.Update(m_Businessmen);
             FenveVex.DBUtility.JavaScript.AlertGo("修改成功！", "ManageBusinessmen.aspx", this.Page);
         }

@@ -1,9 +1,10 @@
-<%@ Page Language="C#" AutoEventWireup="true" CodeFile="loseproducts.aspx.cs" Inherits="LoseProducts" %>
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="loseproducts.aspx.cs" Inherits="LoseProducts" %>
 
 <!DOCTYPE html>
 <html xmlns="http://www.w3.org/1999/xhtml">
 <head runat="server">
     <title></title>
+    <script type="text/javascript" src="dialog.js"></script>
 </head>
 <body>
     <form id="form1" runat="server">
