@@ -101,7 +101,7 @@ namespace FenveVex.Tests
                 }
                 form[a["name"]] = a.ContainsKey("value") ? a["value"] : (type == "checkbox" ? "on" : "");
             }
-            foreach (Match area in Regex.Matches(Html, "<textarea name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
+            foreach (Match area in Regex.Matches(Html, "<textarea [^>]*name=\"([^\"]*)\"[^>]*>(.*?)</textarea>", RegexOptions.Singleline))
             {
                 form[area.Groups[1].Value] = area.Groups[2].Value.TrimStart('\r', '\n');
             }
@@ -113,7 +113,7 @@ namespace FenveVex.Tests
             for (int i = 0; i < typed.Length; i += 2)
             {
                 string name = form.Keys.FirstOrDefault(k => k == typed[i] || k.EndsWith("$" + typed[i]));
-                form[name ?? Regex.Match(Html, "name=\"([^\"]*\\$" + typed[i] + ")\"").Groups[1].Value] = typed[i + 1];
+                form[name ?? Regex.Match(Html, "name=\"((?:[^\"]*\\$)?" + typed[i] + ")\"").Groups[1].Value] = typed[i + 1];
             }
             return form;
         }
@@ -123,7 +123,7 @@ namespace FenveVex.Tests
         /// </summary>
         public string Value(string id)
         {
-            return Regex.Match(Html, "name=\"[^\"]*\\b" + id + "\"[^>]*? value=\"([^\"]*)\"").Groups[1].Value;
+            return Regex.Match(Regex.Match(Html, "<input [^>]*name=\"[^\"]*\\b" + id + "\"[^>]*>").Value, "value=\"([^\"]*)\"").Groups[1].Value;
         }
 
         /// <summary>

@@ -38,6 +38,7 @@ namespace FenveVex.Web
             // categories at 10 per page give 3 pages.
             this.anp.RecordCount = set.Tables[0].Rows.Count;
             PagedDataSource dataSource = new PagedDataSource();
+            dataSource.AllowPaging = true;
             this.anp.PageSize = 10;
             dataSource.PageSize = this.anp.PageSize;
             // AspNetPager page numbers start at 1 and PagedDataSource indexes start at 0, so page
