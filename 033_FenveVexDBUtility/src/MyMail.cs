@@ -1,9 +1,12 @@
+using System.Configuration;
+using System.Net.Configuration;
 using System.Net.Mail;
 
 namespace FenveVex.DBUtility
 {
     /// <summary>
-    /// Sends a mail with the SMTP settings of web.config (system.net/mailSettings).
+    /// Sends a mail with the SMTP settings of web.config (system.net/mailSettings). Mono's SmtpClient
+    /// reads only the network settings from there, so the delivery method is applied here.
     /// </summary>
     public class MyMail
     {
@@ -21,6 +24,9 @@ namespace FenveVex.DBUtility
                 {
                     mail.Bcc.Add(bcc);
                 }
+                SmtpSection settings = (SmtpSection)ConfigurationManager.GetSection("system.net/mailSettings/smtp");
+                smtp.DeliveryMethod = settings.DeliveryMethod;
+                smtp.PickupDirectoryLocation = settings.SpecifiedPickupDirectory.PickupDirectoryLocation;
                 mail.IsBodyHtml = format != "1";
                 mail.BodyEncoding = System.Text.Encoding.UTF8;
                 mail.SubjectEncoding = System.Text.Encoding.UTF8;
