@@ -9,7 +9,7 @@ SITE=$ROOT/site
 
 install() {
     local need="" c
-    for c in mono:mono-devel fastcgi-mono-server4:mono-fastcgi-server4 nginx:nginx-light mariadbd:mariadb-server; do
+    for c in mcs:mono-devel fastcgi-mono-server4:mono-fastcgi-server4 nginx:nginx-light mariadbd:mariadb-server; do
         command -v "${c%%:*}" >/dev/null || need="$need ${c#*:}"
     done
     if [ -n "$need" ]; then
@@ -88,7 +88,12 @@ case "${1:-start}" in
         start fresh
         trap stop EXIT
         rm -f /tmp/fenvevex-mail/*.eml
+        status=0
         mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-            tests/bin/FenveVex.Tests.dll -parallel none
+            tests/bin/FenveVex.Tests.dll -parallel none | tee "$RUN/tests.log" || status=$?
+        read -r total errors failed skipped < <(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' \
+            "$RUN/tests.log" | grep -oE '[0-9]+' | tr '\n' ' ')
+        echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed"
+        exit $status
         ;;
 esac

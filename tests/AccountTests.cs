@@ -40,6 +40,7 @@ namespace FenveVex.Tests
             Assert.Equal("99|199.00|50.00", Db.Scalar("SELECT CONCAT(MTotalIntegral,'|',MTotalConsume,'|',MEnableMoney) FROM Membership WHERE MID=@p0", mid));
             Assert.Equal("2|199.00|99", Db.Scalar("SELECT CONCAT(Type,'|',AddOrConsume,'|',Integral) FROM AddConsumeHistory WHERE MID=@p0", mid));
             Assert.Contains("spend@mail.example", mails.Single());
+            Assert.Contains("消费199元，本次积分为：99", mails[0]);
         }
 
         [Fact]

@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Http;
+using System.Text;
 using System.Text.RegularExpressions;
 using MySqlConnector;
 using Xunit;
@@ -187,13 +188,14 @@ namespace FenveVex.Tests
         private const string Folder = "/tmp/fenvevex-mail";
 
         /// <summary>
-        /// The mails written to the pickup folder while the action ran.
+        /// The mails written to the pickup folder while the action ran: headers, then the decoded body.
         /// </summary>
         public static string[] During(Action action)
         {
             string[] before = Directory.GetFiles(Folder);
             action();
-            return Directory.GetFiles(Folder).Except(before).Select(File.ReadAllText).ToArray();
+            return Directory.GetFiles(Folder).Except(before).Select(f => File.ReadAllText(f).Split(new[] { "\r\n\r\n" }, 2, StringSplitOptions.None))
+                .Select(m => m[0] + Encoding.UTF8.GetString(Convert.FromBase64String(m[1]))).ToArray();
         }
     }
 }

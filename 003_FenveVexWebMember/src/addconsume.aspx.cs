@@ -140,7 +140,7 @@ namespace FenveVex.Web.Member
                     string subject = "消费通知";
 
                     StringBuilder sb = new StringBuilder();
-                    sb.Append("尊敬的"+m_Member.MName+strSex+"："+"\r\n"+"您于"+DateTime.Now+"在我们店消费"+txtUseMoney.Text+"元，本次积分为："+integral.ToString()+"，总积分："+m_Member.MTotalIntegral.ToString()+"，感谢您的惠顾。");
+                    sb.Append("尊敬的"+m_Member.MName+strSex+"："+"\r\n"+"您于"+DateTime.Now+"在我们店消费"+txtConsumeMoney.Text+"元，本次积分为："+integral.ToString()+"，总积分："+m_Member.MTotalIntegral.ToString()+"，感谢您的惠顾。");
                     
                          sb.Append("\r\n"+"本邮件为会员积分系统自动发送，如有影响您的地方，请与本系统管理员admin@mail.example联系！");
                         MyMail.SendMail("notice@mail.example", email, null, null, subject, sb.ToString(),"1");
