@@ -91,9 +91,9 @@ case "${1:-start}" in
         status=0
         mono "$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
             tests/bin/FenveVex.Tests.dll -parallel none | tee "$RUN/tests.log" || status=$?
-        read -r total errors failed skipped < <(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' \
-            "$RUN/tests.log" | grep -oE '[0-9]+' | tr '\n' ' ')
-        echo "$((total - errors - failed - skipped)) passed, $((errors + failed)) failed"
+        # total, errors, failed, skipped from the runner's summary
+        set -- $(grep -oE 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$RUN/tests.log" | grep -oE '[0-9]+') 0 0 0 0
+        echo "$(($1 - $2 - $3 - $4)) passed, $(($2 + $3)) failed"
         exit $status
         ;;
 esac
