@@ -1,3 +1,4 @@
+using System;
 using System.Configuration;
 using System.Data;
 using MySqlConnector;
@@ -15,18 +16,23 @@ namespace FenveVex.DBUtility
             get { return ConfigurationManager.ConnectionStrings["FenveVex"].ConnectionString; }
         }
 
-        /// <summary>
-        /// 执行SQL语句，返回影响的记录数
-        /// </summary>
-        public static int ExecuteSql(string sql, params MySqlParameter[] parameters)
+        private static T Execute<T>(string sql, MySqlParameter[] parameters, Func<MySqlCommand, T> run)
         {
             using (MySqlConnection conn = new MySqlConnection(ConnectionString))
             using (MySqlCommand cmd = new MySqlCommand(sql, conn))
             {
                 cmd.Parameters.AddRange(parameters);
                 conn.Open();
-                return cmd.ExecuteNonQuery();
+                return run(cmd);
             }
+        }
+
+        /// <summary>
+        /// 执行SQL语句，返回影响的记录数
+        /// </summary>
+        public static int ExecuteSql(string sql, params MySqlParameter[] parameters)
+        {
+            return Execute(sql, parameters, cmd => cmd.ExecuteNonQuery());
         }
 
         /// <summary>
@@ -34,13 +40,7 @@ namespace FenveVex.DBUtility
         /// </summary>
         public static object GetSingle(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(ConnectionString))
-            using (MySqlCommand cmd = new MySqlCommand(sql, conn))
-            {
-                cmd.Parameters.AddRange(parameters);
-                conn.Open();
-                return cmd.ExecuteScalar();
-            }
+            return Execute(sql, parameters, cmd => cmd.ExecuteScalar());
         }
 
         /// <summary>
@@ -48,14 +48,12 @@ namespace FenveVex.DBUtility
         /// </summary>
         public static DataSet Query(string sql, params MySqlParameter[] parameters)
         {
-            using (MySqlConnection conn = new MySqlConnection(ConnectionString))
-            using (MySqlDataAdapter da = new MySqlDataAdapter(sql, conn))
+            return Execute(sql, parameters, cmd =>
             {
-                da.SelectCommand.Parameters.AddRange(parameters);
                 DataSet ds = new DataSet();
-                da.Fill(ds);
+                new MySqlDataAdapter(cmd).Fill(ds);
                 return ds;
-            }
+            });
         }
     }
 }
