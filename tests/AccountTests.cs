@@ -32,7 +32,7 @@ namespace FenveVex.Tests
             Db.Scalar("UPDATE Membership SET MEnableMoney=100 WHERE MID=@p0", mid);
             Assert.Contains("100.00", b.Get("addconsume.aspx?ID=" + mid).Html);
             Assert.True(b.Click("btnAdd", "txtConsumeMoney", "-5").Alerted("金额不能为负数，请重新填写。"));
-            Assert.True(b.Get("addconsume.aspx?ID=" + mid).Click("btnAdd", "txtConsumeMoney", "199", "txtUseMoney", "100").Alerted("会员存款金额不够，请重新填写。"));
+            Assert.True(b.Get("addconsume.aspx?ID=" + mid).Click("btnAdd", "txtConsumeMoney", "199", "txtUseMoney", "101").Alerted("会员存款金额不够，请重新填写。"));
             Assert.Equal(0, Db.Int("SELECT COUNT(*) FROM AddConsumeHistory WHERE MID=@p0", mid));
 
             string[] mails = Mail.During(() => b.Get("addconsume.aspx?ID=" + mid).Click("btnAdd", "txtConsumeMoney", "199", "txtUseMoney", "50"));
@@ -67,7 +67,11 @@ namespace FenveVex.Tests
             Assert.True(b.Click("btnAdd", "txtGiftCount", "1").Alerted("您还没有选择礼品。"));
             Assert.True(b.Get("changegifts.aspx?ID=" + mid).Click("btnAdd", "ddlGifts", gid.ToString(), "txtGiftCount", "3")
                 .Alerted("该会员目前积分不够，不能完成本次交换，请更改礼品个数或选择其它礼品。"));
+            Assert.True(b.Get("changegifts.aspx?ID=" + mid).Click("btnAdd", "ddlGifts", gid.ToString(), "txtGiftCount", "-1")
+                .Alerted("该会员目前积分不够，不能完成本次交换，请更改礼品个数或选择其它礼品。"));
+            Assert.Contains("alert(", b.Get("changegifts.aspx?ID=" + mid).Click("btnAdd", "ddlGifts", gid.ToString(), "txtGiftCount", "50000000").Html);
             Assert.Equal(0, Db.Int("SELECT COUNT(*) FROM ChangeHistory WHERE MID=@p0", mid));
+            Assert.Equal(120, Db.Int("SELECT MTotalIntegral FROM Membership WHERE MID=@p0", mid));
 
             string[] mails = Mail.During(() => b.Get("changegifts.aspx?ID=" + mid).Click("btnAdd", "ddlGifts", gid.ToString(), "txtGiftCount", "2"));
             Assert.Contains("closeDialog(", b.Html);

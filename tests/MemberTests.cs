@@ -55,7 +55,9 @@ namespace FenveVex.Tests
             Assert.Contains(name + "3", rows.Single());
             Assert.Contains("EditBusinessmen.aspx?ID=", rows[0]);
             Assert.Contains("confirm(", rows[0]);
-            b.PostBack("lbkDelete", "", name + "3");
+            Assert.Equal("abc", b.Get("ManageBusinessmen.aspx").Click("btnSearch", "txtPID", "abc").Value("txtPID"));
+            Assert.Empty(b.Rows);
+            b.Get("ManageBusinessmen.aspx").Click("btnSearch", "txtPID", pid.ToString()).PostBack("lbkDelete", "", name + "3");
             Assert.Equal(0, Db.Int("SELECT COUNT(*) FROM Businessmen WHERE BName=@p0", name + "3"));
         }
 
@@ -133,7 +135,8 @@ namespace FenveVex.Tests
         public void CardLevelsAddEditAndDelete()
         {
             Browser b = Browser.SignedIn();
-            string name = Db.Unique("卡");
+            string gone = Db.Unique("卡"), name = Db.Unique("卡");
+            AddCard(b, gone, "1");
             int cardId = AddCard(b, name, "1.5");
             Assert.Contains("ManageCard.aspx?CardID=" + cardId, b.Get("ManageCard.aspx").Row(name));
             b.Get("ManageCard.aspx?CardID=" + cardId);
@@ -141,20 +144,25 @@ namespace FenveVex.Tests
             Assert.Equal("1.50", b.Value("txtPer"));
             b.Click("ImageButton1", "txtPer", "2.25");
             Assert.Equal(2.25m, Db.Scalar("SELECT CardPer FROM Card WHERE CardID=@p0", cardId));
-            b.Get("ManageCard.aspx").PostBack("lbkDelete", "", name);
+            b.Get("ManageCard.aspx");
+            Db.Scalar("DELETE FROM Card WHERE CardName=@p0", gone);
+            b.PostBack("lbkDelete", "", name);
             Assert.Equal(0, Db.Int("SELECT COUNT(*) FROM Card WHERE CardID=@p0", cardId));
+            Assert.Contains("images/edit.gif", b.Get("ManageCard.aspx?CardID=" + cardId).Html);
         }
 
         [Fact]
         public void NewAdministratorSignsInAndIsDeleted()
         {
             Browser b = Browser.SignedIn();
-            string user = Db.Unique("op");
+            string user = Db.Unique("op"), gone = Db.Unique("op");
+            Db.Scalar("INSERT INTO AdminUser (UserName, Pwd, CreatDate, LoginCount) VALUES (@p0, '', NOW(), 0)", gone);
             b.Get("ManageAdmin.aspx").Click("ImageButton1", "txtUserName", user, "txtPwd", "secret", "txtAgainPwd", "secret");
             Assert.Contains("location.href='ManageAdmin.aspx'", b.Html);
             Assert.NotEqual("secret", Db.Scalar("SELECT Pwd FROM AdminUser WHERE UserName=@p0", user));
             Browser.SignedIn(user, "secret");
             Assert.Contains("confirm(", b.Get("ManageAdmin.aspx").Row(user));
+            Db.Scalar("DELETE FROM AdminUser WHERE UserName=@p0", gone);
             b.PostBack("lkb_File", "", user);
             Assert.Equal(0, Db.Int("SELECT COUNT(*) FROM AdminUser WHERE UserName=@p0", user));
         }

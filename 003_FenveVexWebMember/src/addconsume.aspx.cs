@@ -85,9 +85,9 @@ namespace FenveVex.Web.Member
                 m_Member.MTotalConsume += decimal.Parse(txtConsumeMoney.Text);
                 if (!string.IsNullOrEmpty(this.txtUseMoney.Text))
                 {
-                    // The stored balance must be strictly greater than the amount used. Using the
-                    // exact balance is rejected, and the method returns before anything is saved.
-                    if (m_Member.MEnableMoney > int.Parse(txtUseMoney.Text))
+                    // The stored balance must cover the amount used. Using more is rejected, and the
+                    // method returns before anything is saved.
+                    if (m_Member.MEnableMoney >= int.Parse(txtUseMoney.Text))
                     {
                         m_Member.MEnableMoney -= int.Parse(txtUseMoney.Text);
                     }

@@ -77,9 +77,8 @@ namespace FenveVex.Web.Member
                 {
                     int gID, gCount;
                     gID = int.Parse(ddlGifts.SelectedValue);
-                    // Throws on non-numeric input, which the catch reports. The regex validator is
-                    // the only other guard, and a zero or negative count passes through to the
-                    // balance check.
+                    // Throws on non-numeric input, which the catch reports. A zero or negative
+                    // count is refused with the balance check below.
                     gCount = int.Parse(txtGiftCount.Text);
                     m_Gifts = b_Gifts.GetModel(gID);
                     // The member is reloaded on every click instead of reusing the values from
@@ -87,10 +86,10 @@ namespace FenveVex.Web.Member
                     m_Member = b_Member.GetModel(int.Parse(Request["ID"]));
                     int g_Integral;
                     // Cost is the gift's point price times the count, e.g. 50 points each times 3
-                    // gifts gives 150. The product is unchecked int arithmetic, so a very large
-                    // count wraps silently.
-                    g_Integral = m_Gifts.GIntegral * gCount;
-                    if (m_Member.MTotalIntegral < g_Integral)
+                    // gifts gives 150. A count so large that the product overflows throws, and the
+                    // catch reports it.
+                    g_Integral = checked(m_Gifts.GIntegral * gCount);
+                    if (gCount <= 0 || m_Member.MTotalIntegral < g_Integral)
                     {
                         FenveVex.DBUtility.JavaScript.Alert("该会员目前积分不够，不能完成本次交换，请更改礼品个数或选择其它礼品。", this.Page);
                     }

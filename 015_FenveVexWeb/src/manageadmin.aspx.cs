@@ -19,7 +19,10 @@ public partial class ManageAdmin : BasePage, IRequiresSessionState {
 
     protected void Page_Load(object sender, System.EventArgs e)
     {
-        BindAdminUser();
+        if (!IsPostBack)
+        {
+            BindAdminUser();
+        }
     }
 
     protected void BindAdminUser()

@@ -42,7 +42,8 @@ namespace FenveVex.Web
             }
             if (!string.IsNullOrEmpty(txtPID.Text))
             {
-                PID = int.Parse(txtPID.Text);
+                // Text that is not a whole number leaves PID at 0, which no merchant has.
+                int.TryParse(txtPID.Text, out PID);
 
                 sqlWhere += " AND PID='" + PID + "'";
             }

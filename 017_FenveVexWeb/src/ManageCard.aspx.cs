@@ -21,18 +21,20 @@ namespace FenveVex.Web
         protected void Page_Load(object sender, EventArgs e)
         {
 
-            BindCard();
-
             // Runs only on the first load, so values typed before a postback are not overwritten
-            // by the stored card.
+            // by the stored card, and the grid's rows come back from view state.
             if (!IsPostBack)
             {
+                BindCard();
                 // A CardID in the address switches the form to edit mode.
                 if (Request["CardID"] != null)
                 {
                     FenveVex.Model.Card card = b_Card.GetModel(int.Parse(Request["CardID"]));
-                    this.txtCardName.Text = card.CardName;
-                    this.txtPer.Text = card.CardPer.ToString();
+                    if (card != null)
+                    {
+                        this.txtCardName.Text = card.CardName;
+                        this.txtPer.Text = card.CardPer.ToString();
+                    }
                     this.ImageButton1.ImageUrl = "images/edit.gif";
                 }
             }

@@ -38,7 +38,7 @@ public partial class ManageProducts : System.Web.UI.Page
         }
         if (!string.IsNullOrEmpty(this.txtCID.Text))
         {
-            cid = int.Parse(this.txtCID.Text);
+            int.TryParse(this.txtCID.Text, out cid);
             strWhere = strWhere + " AND CID='" + cid + "'";
         }
 

@@ -72,8 +72,8 @@ namespace FenveVex.BLL
 			// lookups of an absent id always hit it.
 			if (objModel == null)
 			{
-				// All exceptions are swallowed. A failed load returns null, while a failure after
-				// loading still returns the loaded model.
+				// A failed load reaches the caller, while a failure in caching still returns the
+				// loaded model.
 				try
 				{
 					objModel = dal.GetModel(BID);
@@ -85,7 +85,7 @@ namespace FenveVex.BLL
 						LTP.Common.DataCache.SetCache(CacheKey, objModel, DateTime.Now.AddMinutes(ModelCache), TimeSpan.Zero);
 					}
 				}
-				catch{}
+				catch { if (objModel == null) throw; }
 			}
 			return (FenveVex.Model.Businessmen)objModel;
 		}
