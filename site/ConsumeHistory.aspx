@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="consumehistory.aspx.cs" Inherits="FenveVex.Web.ConsumeHistory" %>
+<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="ConsumeHistory.aspx.cs" Inherits="FenveVex.Web.ConsumeHistory" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h3>消费记录</h3>
     <asp:Panel ID="Panel1" runat="server" Visible="false">

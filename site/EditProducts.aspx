@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="EditProducts.cs" Inherits="FenveVex.Web.EditProducts" %>
+<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="EditProducts.aspx.cs" Inherits="FenveVex.Web.EditProducts" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h3>修改物品</h3>
     <p>物品名称：<asp:TextBox ID="TxtProductName" runat="server" /></p>

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="manageadmin.aspx.cs" Inherits="FenveVex.Web.ManageAdmin" %>
+<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="ManageAdmin.aspx.cs" Inherits="FenveVex.Web.ManageAdmin" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h3>管理员</h3>
     <p>用户名：<asp:TextBox ID="txtUserName" runat="server" />

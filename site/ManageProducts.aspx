@@ -1,4 +1,4 @@
-<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="manageproducts.aspx.cs" Inherits="ManageProducts" %>
+<%@ Page Language="C#" MasterPageFile="~/jm.master" AutoEventWireup="true" CodeBehind="ManageProducts.aspx.cs" Inherits="ManageProducts" %>
 <asp:Content ContentPlaceHolderID="ContentPlaceHolder1" runat="server">
     <h3>物品管理</h3>
     <script type="text/javascript">
