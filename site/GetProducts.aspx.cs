@@ -25,22 +25,22 @@ public class GetProducts : System.Web.UI.Page
     /// </summary>
     protected void btnAdd_Click(object sender, EventArgs e)
     {
-        FenveVex.Model.ProductHistory pod = new FenveVex.Model.ProductHistory();
-        pod.Remark = this.txtRemark.Text;
+        FenveVex.Model.ProductHistory history = new FenveVex.Model.ProductHistory();
+        history.Remark = this.txtRemark.Text;
         // int.Parse throws on empty or non-numeric input; a negative amount lowers the stock.
-        pod.Amount = int.Parse(this.txtAmount.Text);
-        pod.AddTime = DateTime.Now;
-        pod.AddUser = Session["JMAdmin"].ToString();
-        pod.PID = int.Parse(Request["ID"]);
-        pod.State = 0;
-        FenveVex.BLL.ProductHistory bl = new FenveVex.BLL.ProductHistory();
-        bl.Add(pod);
+        history.Amount = int.Parse(this.txtAmount.Text);
+        history.AddTime = DateTime.Now;
+        history.AddUser = Session["JMAdmin"].ToString();
+        history.PID = int.Parse(Request["ID"]);
+        history.State = 0;
+        FenveVex.BLL.ProductHistory bHistory = new FenveVex.BLL.ProductHistory();
+        bHistory.Add(history);
 
-        FenveVex.BLL.Products bl2 = new FenveVex.BLL.Products();
-        FenveVex.Model.Products pd = bl2.GetModel(int.Parse(Request["ID"]));
+        FenveVex.BLL.Products bProducts = new FenveVex.BLL.Products();
+        FenveVex.Model.Products modelProducts = bProducts.GetModel(int.Parse(Request["ID"]));
         // Stock is read, increased in memory and written back, e.g. 10 plus 5 stores 15.
-        pd.Amount += pod.Amount;
-        bl2.Update(pd);
+        modelProducts.Amount += history.Amount;
+        bProducts.Update(modelProducts);
         JavaScript.WriteJs("closeDialog('Reject Success!');", this);
     }
 }

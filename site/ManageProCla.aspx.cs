@@ -33,10 +33,10 @@ namespace FenveVex.Web
         /// </summary>
         private void BindGVProductClass()
         {
-            DataSet set = b_ProductClass.GetAllList();
+            DataSet ds = b_ProductClass.GetAllList();
             // The pager needs the full row count to work out its page links, for example 25
             // categories at 10 per page give 3 pages.
-            this.anp.RecordCount = set.Tables[0].Rows.Count;
+            this.anp.RecordCount = ds.Tables[0].Rows.Count;
             PagedDataSource dataSource = new PagedDataSource();
             dataSource.AllowPaging = true;
             this.anp.PageSize = 10;
@@ -44,7 +44,7 @@ namespace FenveVex.Web
             // AspNetPager page numbers start at 1 and PagedDataSource indexes start at 0, so page
             // 3 of the pager shows rows 20 to 29.
             dataSource.CurrentPageIndex = this.anp.CurrentPageIndex - 1;
-            dataSource.DataSource = set.Tables[0].DefaultView;
+            dataSource.DataSource = ds.Tables[0].DefaultView;
             this.GVProductClass.DataSource = dataSource;
             this.GVProductClass.DataBind();
         }
@@ -62,9 +62,9 @@ namespace FenveVex.Web
                 DataRowView dataItem = (DataRowView)e.Row.DataItem;
                 // The CID column has to be present and parse as an int, or binding the row throws
                 // an exception.
-                int num = int.Parse(dataItem.Row["CID"].ToString());
+                int cid = int.Parse(dataItem.Row["CID"].ToString());
                 HyperLink link = (HyperLink)e.Row.FindControl("hlkEdit");
-                link.NavigateUrl = "EditProductClass.aspx?ID=" + num;
+                link.NavigateUrl = "EditProductClass.aspx?ID=" + cid;
                 LinkButton button = (LinkButton)e.Row.FindControl("lbkDelete");
                 // If the confirmation returns false, the postback is cancelled and the delete
                 // command never reaches the server.
@@ -79,10 +79,10 @@ namespace FenveVex.Web
 
         protected void GVProductClass_RowCommand(object sender, GridViewCommandEventArgs e)
         {
-            int num1 = Convert.ToInt32(e.CommandArgument);
+            int id = Convert.ToInt32(e.CommandArgument);
             if (e.CommandName == "ClassDelete")
             {
-                b_ProductClass.Delete(num1);
+                b_ProductClass.Delete(id);
                 // The page is reloaded instead of rebound so the list is rebuilt from fresh data
                 // after the delete.
                 JavaScript.Reload(this.Page);

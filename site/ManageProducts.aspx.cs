@@ -97,15 +97,15 @@ public partial class ManageProducts : System.Web.UI.Page
 
     protected string BindClassName()
     {
-        FenveVex.BLL.ProductClass cb = new FenveVex.BLL.ProductClass();
-        FenveVex.Model.ProductClass classMi = new FenveVex.Model.ProductClass();
+        FenveVex.BLL.ProductClass b_ProductClass = new FenveVex.BLL.ProductClass();
+        FenveVex.Model.ProductClass m_ProductClass = new FenveVex.Model.ProductClass();
 
         try
         {
-            classMi = cb.GetModel(Convert.ToInt32(this.Eval("CID")));
-            if (classMi != null)
+            m_ProductClass = b_ProductClass.GetModel(Convert.ToInt32(this.Eval("CID")));
+            if (m_ProductClass != null)
             {
-                return classMi.ClassName;
+                return m_ProductClass.ClassName;
             }
             else
             {

@@ -106,20 +106,20 @@ namespace FenveVex.Web.Member
 
                 FenveVex.DBUtility.JavaScript.WriteJs("closeDialog('Reject Success!');", this.Page);
 
-                FenveVex.Model.AddConsumeHistory AddConsumeHistory = new Model.AddConsumeHistory();
+                FenveVex.Model.AddConsumeHistory m_AddConsumeHistory = new Model.AddConsumeHistory();
                 FenveVex.BLL.AddConsumeHistory b_AddConsumeHistory = new BLL.AddConsumeHistory();
 
-                AddConsumeHistory.AddOrConsume = decimal.Parse(txtConsumeMoney.Text);
+                m_AddConsumeHistory.AddOrConsume = decimal.Parse(txtConsumeMoney.Text);
                 // This throws if the session has no "JMAdmin" entry. By then the member has
                 // already been updated, so the alert appears without a history row being written.
-                AddConsumeHistory.AdminName = Session["JMAdmin"].ToString();
-                AddConsumeHistory.CreatDate = DateTime.Now;
-                AddConsumeHistory.MID = m_Member.MID;
-                AddConsumeHistory.MName = m_Member.MName;
+                m_AddConsumeHistory.AdminName = Session["JMAdmin"].ToString();
+                m_AddConsumeHistory.CreatDate = DateTime.Now;
+                m_AddConsumeHistory.MID = m_Member.MID;
+                m_AddConsumeHistory.MName = m_Member.MName;
                 // Type 2 is the value this page stores for a consumption record.
-                AddConsumeHistory.Type = 2;
-                AddConsumeHistory.Integral = integral;
-                b_AddConsumeHistory.Add(AddConsumeHistory);
+                m_AddConsumeHistory.Type = 2;
+                m_AddConsumeHistory.Integral = integral;
+                b_AddConsumeHistory.Add(m_AddConsumeHistory);
                 // If the sex value is neither 0 nor 1, this stays null and the greeting gets no
                 // title.
                 string strSex=null;

@@ -30,7 +30,7 @@ public class GetProLog : System.Web.UI.Page, System.Web.SessionState.IRequiresSe
     private void BindGVProHis()
     {
         string PID = null;
-        string address = null;
+        string addUser = null;
         string term = "1=1 AND State=0";
         if (!string.IsNullOrEmpty(this.txtPID.Text))
         {
@@ -39,8 +39,8 @@ public class GetProLog : System.Web.UI.Page, System.Web.SessionState.IRequiresSe
         }
         if (!string.IsNullOrEmpty(this.txtAddUser.Text))
         {
-            address = this.txtAddUser.Text.Trim().Replace("'", "''");
-            term = term + " AND AddUser='" + address + "'";
+            addUser = this.txtAddUser.Text.Trim().Replace("'", "''");
+            term = term + " AND AddUser='" + addUser + "'";
         }
         if (this.CheckBox1.Checked)
         {
