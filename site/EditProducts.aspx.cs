@@ -50,7 +50,7 @@ namespace FenveVex.Web
         //绑定产品详细信息
         protected void BindPro(int ID)
         {
-            this.m_Products = m_Products = bll.GetModel(ID);
+            this.m_Products = bll.GetModel(ID);
             TxtProductName.Text = m_Products.ProductName;
             ddlCID.Text = m_Products.CID.ToString();
             TxtUnit.Text = m_Products.Unit;

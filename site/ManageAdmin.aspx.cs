@@ -47,9 +47,6 @@ public partial class ManageAdmin : BasePage, IRequiresSessionState {
         (sender as GridView).CellSpacing = 0;
         if (e.Row.RowType == DataControlRowType.DataRow)
         {
-            DataRowView dv = (DataRowView)e.Row.DataItem;
-            int dataKeyValue = int.Parse(dv.Row["ID"].ToString());
-
             e.Row.Attributes["onmouseover"] = "currentcolor=this.style.backgroundColor;this.style.backgroundColor='#E0EEF5',this.style.fontWeight='';";
             e.Row.Attributes["onmouseout"] = "this.style.backgroundColor=currentcolor,this.style.fontWeight='';";
             e.Row.Attributes["onclick"] = "this.style.backgroundColor='#E0EEF5'; this.style.color='buttontext';this.style.cursor='default';";
@@ -64,10 +61,10 @@ public partial class ManageAdmin : BasePage, IRequiresSessionState {
     }
     protected void gvAdminUser_RowCommand(object sender, GridViewCommandEventArgs e)
     {
-        int YQID = Convert.ToInt32(e.CommandArgument);
+        int id = Convert.ToInt32(e.CommandArgument);
         if (e.CommandName == "AdminUserDelete")
         {
-            b_AdminUser.Delete(YQID);
+            b_AdminUser.Delete(id);
             JavaScript.AlertGo("删除成功！", "ManageAdmin.aspx", Page);
         }
     }

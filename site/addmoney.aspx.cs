@@ -17,7 +17,7 @@ namespace FenveVex.Web.Member
         protected System.Web.UI.HtmlControls.HtmlForm form1;
 
         private FenveVex.BLL.Membership b_Member = new FenveVex.BLL.Membership();
-        private FenveVex.Model.Membership m_Member = new global::FenveVex.Model.Membership();
+        private FenveVex.Model.Membership m_Member = new FenveVex.Model.Membership();
 
         protected void Page_Load(object sender, EventArgs e)
         {

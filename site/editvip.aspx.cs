@@ -74,7 +74,7 @@ namespace FenveVex.Web
             if (m_Membership.MBirthday != null)
             {
                 // Shown as year-month-day, for example 1990-03-07.
-                this.txtBirthday.Text = Convert.ToDateTime(m_Membership.MBirthday.ToString()).ToString("yyyy-MM-dd");
+                this.txtBirthday.Text = m_Membership.MBirthday.Value.ToString("yyyy-MM-dd");
             }
             this.txtCardNum.Text = m_Membership.MCardNum;
             this.txtAddress.Text = m_Membership.MAddress;
@@ -167,9 +167,9 @@ namespace FenveVex.Web
             // A birthday that fails the date check leaves the stored birthday unchanged.
             if (!string.IsNullOrEmpty(txtBirthday.Text))
             {
-                if (Validator.IsStringDate(txtBirthday.Text.ToString()))
+                if (Validator.IsStringDate(txtBirthday.Text))
                 {
-                    m_Membership.MBirthday = DateTime.Parse(((TextBox)txtBirthday).Text);
+                    m_Membership.MBirthday = DateTime.Parse(txtBirthday.Text);
                 }
             }
             if (!string.IsNullOrEmpty(txtRecommender.Text))

@@ -28,7 +28,7 @@ public partial class LoseProducts : System.Web.UI.Page
             return;
         }
         history.AddTime = DateTime.Now;
-        history.AddUser = Session["JMAdmin"].ToString(); ;
+        history.AddUser = Session["JMAdmin"].ToString();
         history.PID = int.Parse(Request["ID"]);
         // State 1 marks this record as a loss entry.
         history.State = 1;
